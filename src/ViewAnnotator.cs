@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Tekla.Structures.Drawing;
+using Tekla.Structures.Geometry3d;
+
+/// <summary>
+/// A single shared annotator for one drawing view. Only the marker drawn last is tracked for
+/// removal.
+/// </summary>
+class ViewAnnotator {
+	static ViewAnnotator _instance;
+
+	Tekla.Structures.Drawing.View _view;
+	List<Tekla.Structures.Drawing.Line> _lines;
+	List<Tekla.Structures.Drawing.Text> _texts;
+
+	private ViewAnnotator() {
+		_view = null;
+		_lines = new List<Tekla.Structures.Drawing.Line>();
+		_texts = new List<Tekla.Structures.Drawing.Text>();
+	}
+	public static ViewAnnotator GetInstance() {
+		if ( _instance == null ) _instance = new ViewAnnotator();
+		return _instance;
+	}
+	public void SetView( Tekla.Structures.Drawing.View view ) {
+		_view = view;
+	}
+	/// <summary>
+	/// Draws two crossing lines at angle ±45°, each reaching size times the view scale on both
+	/// sides of the point. X and Y labels are placed 10 scale units along angle and angle+90°.
+	/// </summary>
+	public void DrawOrdinateMarker( Point point, double angle, double size ) {
+		if ( _view != null ) {
+			Vector cx = GetDirection( point.X, point.Y, angle + 45 );
+			Vector cy = GetDirection( point.X, point.Y, angle - 45 );
+			var lineAttributes = new Tekla.Structures.Drawing.Line.LineAttributes();
+			Tekla.Structures.Drawing.LineTypeAttributes attrLine = lineAttributes.Line;
+			attrLine.Color = Tekla.Structures.Drawing.DrawingColors.Color5;
+			Point px, px2, p1x, p2x;
+			px = new Tekla.Structures.Geometry3d.Point( point - (Tekla.Structures.Geometry3d.Point)( cx.GetNormal() * size * _view.Attributes.Scale ) );
+			px2 = new Tekla.Structures.Geometry3d.Point( point + (Tekla.Structures.Geometry3d.Point)( cy.GetNormal() * size * _view.Attributes.Scale ) );
+			p1x = new Tekla.Structures.Geometry3d.Point( point - (Tekla.Structures.Geometry3d.Point)( cy.GetNormal() * size * _view.Attributes.Scale ) );
+			p2x = new Tekla.Structures.Geometry3d.Point( point + (Tekla.Structures.Geometry3d.Point)( cx.GetNormal() * size * _view.Attributes.Scale ) );
+			Tekla.Structures.Drawing.Line line1 = new Tekla.Structures.Drawing.Line( _view, px, p2x, lineAttributes );
+			Tekla.Structures.Drawing.Line line2 = new Tekla.Structures.Drawing.Line( _view, px2, p1x, lineAttributes );
+			line1.Insert();
+			line2.Insert();
+			Vector nc = GetDirection( point.X, point.Y, angle );
+			Point prn = point + (Tekla.Structures.Geometry3d.Point)( nc.GetNormal() * 10 * _view.Attributes.Scale );
+			Vector nr = GetDirection( point.X, point.Y, angle + 90 );
+			Point prr = point + (Tekla.Structures.Geometry3d.Point)( nr.GetNormal() * 10 * _view.Attributes.Scale );
+			var textAttr = new Tekla.Structures.Drawing.Text.TextAttributes();
+			textAttr.Font.Bold = true;
+			textAttr.Font.Color = Tekla.Structures.Drawing.DrawingColors.Color5;
+			textAttr.Font.Height = 5;
+			textAttr.Font.Italic = false;
+			textAttr.Angle = 0;
+			textAttr.Frame.Type = Tekla.Structures.Drawing.FrameTypes.None;
+			textAttr.ArrowHead.ArrowPosition = Tekla.Structures.Drawing.ArrowheadPositions.None;
+			textAttr.PlacingAttributes.IsFixed = true;
+			textAttr.PreferredPlacing = Tekla.Structures.Drawing.PreferredTextPlacingTypes.PointPlacingType();
+			Tekla.Structures.Drawing.Text textrn = new Tekla.Structures.Drawing.Text( _view, prn, "X", textAttr );
+			textrn.Insert();
+			Tekla.Structures.Drawing.Text textrr = new Tekla.Structures.Drawing.Text( _view, prr, "Y", textAttr );
+			textrr.Insert();
+
+			// Replacing the lists means ClearDrawings removes only this marker. Any earlier marker
+			// stays in the drawing.
+			_lines.Clear();
+			_lines.Add( line1 );
+			_lines.Add( line2 );
+			_texts.Clear();
+			_texts.Add( textrn );
+			_texts.Add( textrr );
+		}
+	}
+	/// <summary>
+	/// Deletes the tracked lines and texts. The lists are kept, so a second call works on the same
+	/// objects again.
+	/// </summary>
+	public void ClearDrawings() {
+		if ( _view != null ) {
+			foreach ( Tekla.Structures.Drawing.Line line in _lines ) {
+				line.Select();
+				line.Delete();
+			}
+
+			foreach ( Tekla.Structures.Drawing.Text t in _texts ) {
+				t.Select();
+				t.Delete();
+			}
+		}
+	}
+	/// <summary>
+	/// Returns a unit vector at dl degrees in the XY plane. The sign of each component comes from
+	/// the quadrant, and the size comes from |tan|.
+	/// </summary>
+	Vector GetDirection( double x1, double y1, double dl ) {
+		double x2 = x1; double y2 = y1; double angle = dl;
+		// Keeps the angle in [0, 360) for inputs down to -360. For example, -45 becomes 315, which
+		// gives (+, −).
+		angle = ( angle + 360 ) % 360;
+		int sign_x, sign_y;
+
+
+		sign_x = 1;
+		sign_y = 1;
+		const double dx = 1000;
+		// For example, 30° gives dy = 1000 · tan 30° ≈ 577, so the direction is (1000, 577) before
+		// normalizing.
+		double dy = Math.Abs( Math.Tan( angle * pelnovel.Constants.DEG_TO_RAD ) * dx );
+
+		Point a = new Point( x2, y2, 0 );
+
+		if ( angle >= 0 && angle < 90 ) {
+			sign_x = 1;
+			sign_y = 1;
+		} else if ( angle >= 90 && angle < 180 ) {
+			sign_x = -1;
+			sign_y = 1;
+		} else if ( angle >= 180 && angle < 270 ) {
+			sign_x = -1;
+			sign_y = -1;
+		} else if ( angle >= 270 && angle < 360 ) {
+			sign_x = 1;
+			sign_y = -1;
+		}
+		Vector res = new Vector( new Point( a + new Point( dx * sign_x, dy * sign_y, 0 ) ) - a );
+		return res.GetNormal();
+	}
+}
