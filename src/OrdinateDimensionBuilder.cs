@@ -87,7 +87,7 @@ class OrdinateDimensionBuilder
         Tekla.Structures.Datatype.Distance.UnitType savedUnits_ =
            Tekla.Structures.Datatype.Distance.CurrentUnitType;
         Tekla.Structures.Datatype.Distance.UnitType uiUnits_ =
-           Tekla.Structures.Datatype.Distance.UnitType.Millimeter;
+           Tekla.Structures.Datatype.Distance.UnitType.MILLIMETER;
 
         // The value is treated as being in the current UI unit and converted to millimetres, e.g.
         // 1 in inches becomes 25.4.
