@@ -24,6 +24,14 @@ static class Session
         Console.SetOut(TextWriter.Synchronized(output));
     }
 
+    /// <summary>The program's dialog, shown; a test closes it, which unregisters its host events.</summary>
+    public static VelmeTro.MainDialog Dialog()
+    {
+        VelmeTro.MainDialog dialog = new VelmeTro.MainDialog();
+        dialog.Show();
+        return dialog;
+    }
+
     public static string[] Printed
     {
         get { return output.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries); }
