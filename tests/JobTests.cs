@@ -210,12 +210,13 @@ public class JobTests
         pelnovel.UI.DrawPolygon(new System.Collections.Generic.List<T3D.Point> { a, b, c }, color, pelnovel.UI.DrawPolygonTextType.InputTextAndPointIndex, "v", 1, 2, 3);
         pelnovel.UI.DrawPolygon(pelnovel.GeometryHelper.ConvertPolygon(new System.Collections.Generic.List<T3D.Point> { a }), color, pelnovel.UI.DrawPolygonTextType.PointIndex);
         string red = " color(1, 0, 0)", blue = " color(0, 0, 1)", green = " color(0, 1, 0)";
-        Func<string, string, string[]> plane = (origin, comment) => new[]
+        // The global system's axes, drawn from the origin, in red with blue labels.
+        Func<string, string[]> plane = comment => new[]
         {
-            "graphics line " + origin + " (1500, 0, 0)" + red, "graphics line " + origin + " (0, 1500, 0)" + red,
-            "graphics line " + origin + " (0, 0, 1500)" + red, "graphics text (1500, 0, 0) \"X\"" + blue,
+            "graphics line (0, 0, 0) (1500, 0, 0)" + red, "graphics line (0, 0, 0) (0, 1500, 0)" + red,
+            "graphics line (0, 0, 0) (0, 0, 1500)" + red, "graphics text (1500, 0, 0) \"X\"" + blue,
             "graphics text (0, 1500, 0) \"Y\"" + blue, "graphics text (0, 0, 1500) \"Z\"" + blue,
-            "graphics text " + origin + " \"" + comment + "\"" + blue,
+            "graphics text (0, 0, 0) \"" + comment + "\"" + blue,
         };
         var expected = new System.Collections.Generic.List<string>
         {
@@ -229,10 +230,10 @@ public class JobTests
             "graphics text (10, 1510, 0) \"Y\"" + green, "graphics text (10, 10, 1500) \"Z\"" + green,
             "graphics text (10, 10, 0) \"o\"" + green,
         };
-        expected.AddRange(plane("(0, 0, 0)", "p"));
-        expected.AddRange(plane("(0, 0, 0)", "").Select(l => l.Replace(red, green).Replace(blue, green)));
-        expected.AddRange(plane("(0, 0, 0)", ""));
-        expected.AddRange(plane("(0, 0, 0)", ""));
+        expected.AddRange(plane("p"));
+        expected.AddRange(plane("").Select(l => l.Replace(red, green).Replace(blue, green)));
+        expected.AddRange(plane(""));
+        expected.AddRange(plane(""));
         expected.AddRange(new[]
         {
             "graphics line (1, 2, 3) (11, 2, 3)" + green, "graphics text (1, 2, 3) \",v:0\"" + green,
