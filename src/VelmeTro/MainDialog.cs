@@ -553,40 +553,45 @@ namespace VelmeTro
                 DrawingHandler cdh = new DrawingHandler();
                 if (cdh.GetConnectionStatus())
                 {
-                    // The drawing is kept in the field for use while the dimensions are created.
-                    tempActiveDrawing = cdh.GetActiveDrawing();
-                    if (tempActiveDrawing != null)
+                    Drawing activeDrawingCheck = cdh.GetActiveDrawing();
+                    if (activeDrawingCheck != null)
                     // Makes sure there is indeed a drawing open
                     {
-                        // Points from an earlier run are dropped before the new picker thread
-                        // starts adding to the list.
-                        dimensionPickedPoints.Clear();
-
-                        // Set the parameters for ordinate dimension generation
-                        ordinateDimensionCreator.ScaleFactor = rotationAngleTextBox.Text;
-                        ordinateDimensionCreator.DistanceA = originXInputTextBox.Text;
-                        ordinateDimensionCreator.DistanceB = originYInputTextBox.Text;
-                        ordinateDimensionCreator.DistanceC = y_startingInputTextBox.Text;
-                        ordinateDimensionCreator.DistanceD = x_endingInputTextBox.Text;
-                        ordinateDimensionCreator.Ratio = x_startingInputTextBox.Text;
-                        ordinateDimensionCreator.DistanceE = y_endingInputTextBox.Text;
-                        // The selected index of each image list is passed, not the image
-                        // itself.
-                        ordinateDimensionCreator.Precision = relationDropdownlist.SelectedIndex;
-                        ordinateDimensionCreator.TextFormat = settingsDropDownList.Text;
-                        ordinateDimensionCreator.ColorIndex = tiltDropdownlist.SelectedIndex;
-
-                        // As with the coordinate picker, only one dimension picker thread runs
-                        // at a time.
-                        if (ordinateDimensionPointsPickerThread == null)
+                        // The drawing is fetched a second time and kept in the field for use while
+                        // the dimensions are created.
+                        tempActiveDrawing = cdh.GetActiveDrawing();
+                        if (tempActiveDrawing != null)
                         {
-                            ordinateDimensionPointsPickerThread = new Thread(StartDimensionPointsPickerAndCreator);
-                            ordinateDimensionPointsPickerThread.Start();
-                        }
-                        else if (!ordinateDimensionPointsPickerThread.IsAlive)
-                        {
-                            ordinateDimensionPointsPickerThread = new Thread(StartDimensionPointsPickerAndCreator);
-                            ordinateDimensionPointsPickerThread.Start();
+                            // Points from an earlier run are dropped before the new picker thread
+                            // starts adding to the list.
+                            dimensionPickedPoints.Clear();
+
+                            // Set the parameters for ordinate dimension generation
+                            ordinateDimensionCreator.ScaleFactor = rotationAngleTextBox.Text;
+                            ordinateDimensionCreator.DistanceA = originXInputTextBox.Text;
+                            ordinateDimensionCreator.DistanceB = originYInputTextBox.Text;
+                            ordinateDimensionCreator.DistanceC = y_startingInputTextBox.Text;
+                            ordinateDimensionCreator.DistanceD = x_endingInputTextBox.Text;
+                            ordinateDimensionCreator.Ratio = x_startingInputTextBox.Text;
+                            ordinateDimensionCreator.DistanceE = y_endingInputTextBox.Text;
+                            // The selected index of each image list is passed, not the image
+                            // itself.
+                            ordinateDimensionCreator.Precision = relationDropdownlist.SelectedIndex;
+                            ordinateDimensionCreator.TextFormat = settingsDropDownList.Text;
+                            ordinateDimensionCreator.ColorIndex = tiltDropdownlist.SelectedIndex;
+
+                            // As with the coordinate picker, only one dimension picker thread runs
+                            // at a time.
+                            if (ordinateDimensionPointsPickerThread == null)
+                            {
+                                ordinateDimensionPointsPickerThread = new Thread(StartDimensionPointsPickerAndCreator);
+                                ordinateDimensionPointsPickerThread.Start();
+                            }
+                            else if (!ordinateDimensionPointsPickerThread.IsAlive)
+                            {
+                                ordinateDimensionPointsPickerThread = new Thread(StartDimensionPointsPickerAndCreator);
+                                ordinateDimensionPointsPickerThread.Start();
+                            }
                         }
                     }
                     else
