@@ -135,7 +135,7 @@ class PointPickerController
 
     /// <summary>
     /// This function allows the user to pick points one after the other on the same view
-    /// until the picking is interrupted.
+    /// until the picking is interrupted. The kept points are passed on to the MainDialog form.
     /// </summary>
     public bool PickDimensionPoints()
     {
@@ -165,6 +165,9 @@ class PointPickerController
                         dialog_.CSLocalization.GetText("picknextpoint");
                         try
                         {
+                            // A failed pick leaves the point null, so no earlier point is kept
+                            // again.
+                            point = null;
                             // The main window is activated before each pick so the prompt appears
                             // there.
                             Tekla.Structures.TeklaStructures.MainWindow.Activate();
@@ -178,13 +181,13 @@ class PointPickerController
                                 oneOk = false;
                             }
                             // Any exception ends the loop; for a non-interrupt error oneOk stays
-                            // true and the finally block still looks at the current point.
+                            // true and the finally block finds the point null.
                             break;
                         }
                         finally
                         {
-                            // The finally block also runs after a failed pick, when point may
-                            // still hold the previous pick or the initial default point.
+                            // The finally block also runs after a failed pick, when point is
+                            // null and the loop ends.
                             if (oneOk)
                             {
                                 if (point == null)
@@ -199,6 +202,12 @@ class PointPickerController
                             } // if
                         } // try
                     } // while (oneOk)
+
+                    // Pass the kept points on to the dialog
+                    foreach (Tekla.Structures.Geometry3d.Point pickedPoint in pickPoints)
+                    {
+                        dialog_.Invoke(dialog_.setPickedPointOrdinateDimensionDelegate, new object[] { pickedPoint, activeView });
+                    }
                 } // if
             } // if
         }
@@ -217,7 +226,7 @@ class PointPickerController
     /// </summary>
     public bool PickCoordSystemPoints()
     {
-        // Never set to true in the shown code, so callers always get false.
+        // True once the two points are passed on to the dialog.
         bool result = false;
 
         Tekla.Structures.Drawing.DrawingHandler MyDrawingHandler = new Tekla.Structures.Drawing.DrawingHandler();
@@ -259,6 +268,8 @@ class PointPickerController
                     // The dialog only gets points when both picks came back non-null.
                     if (pickPoints.Count == 2)
                     {
+                        // Points of an earlier call on this controller are dropped first.
+                        pickedPoints_.Clear();
                         // Force Z coordinate to zero
                         for (int itr = 0; itr < pickPoints.Count; itr++)
                         {
@@ -273,6 +284,7 @@ class PointPickerController
                         {
                             // Good to go. Invoke the delegate
                             dialog_.Invoke(dialog_.setPickedCoordSystemPointsDelegate, new object[] { pickedPoints_ });
+                            result = true;
                         }
                     } // if
                 } // if

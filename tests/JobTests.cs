@@ -46,9 +46,30 @@ public class JobTests
         Session.Click(dialog, "createOrdinateDimensionsButton");
         TextBox rotation = Session.Field<TextBox>(dialog, "rotationAngleTextBox");
         Session.PumpUntil(() => rotation.Text != "");
-        Assert.Equal("1", Session.Field<TextBox>(dialog, "originXInputTextBox").Text);
+        TextBox originX = Session.Field<TextBox>(dialog, "originXInputTextBox");
+        Assert.Equal("1", originX.Text);
         Assert.Equal("2", Session.Field<TextBox>(dialog, "originYInputTextBox").Text);
         Assert.Equal(45, double.Parse(rotation.Text), 9);
+        // A view picked while the pick waits on the dialog ends that pick; the button picks again.
+        Session.Host("drawing D", "view 1 1", "pick 1 0 0", "pick 1 0 10", "pick 1 30 0", "pick 1 30 10");
+        Session.Click(dialog, "createOrdinateDimensionsButton");
+        Assert.True(SpinWait.SpinUntil(() => Session.Printed.Length == 3, 5000));
+        Thread ended = dialog.coordSystemPointsPickerThread;
+        dialog.setPickedViewDelegate(null);
+        Assert.True(ended.Join(5000));
+        Application.DoEvents();
+        Session.Click(dialog, "createOrdinateDimensionsButton");
+        Assert.NotSame(ended, dialog.coordSystemPointsPickerThread);
+        Session.PumpUntil(() => originX.Text == "30");
+        // A controller that picks twice passes on its second two points.
+        Session.Host("drawing D", "view 1 1", "pick 1 20 0", "pick 1 20 10", "pick 1 40 0", "pick 1 40 10");
+        PointPickerController controller = new PointPickerController(dialog);
+        foreach (string x in new[] { "20", "40" })
+        {
+            Session.Field<System.Collections.IList>(dialog, "coordSystemPickedPoints").Clear();
+            controller.PickCoordSystemPoints();
+            Assert.Equal(x, originX.Text);
+        }
         dialog.Close();
     }
 
@@ -185,6 +206,8 @@ public class JobTests
         Session.Host("drawing D", "view 1 1", "view 2 1", "pick 1 0 0", "pick 2 5 5", "pick 9 1 1", "pick 1 10 0", "interrupt", "pick 1 20 0");
         MainDialog dialog = Session.Dialog();
         Assert.True(new PointPickerController(dialog).PickDimensionPoints());
+        Assert.Equal(new[] { "(0, 0, 0)", "(10, 0, 0)" },
+            Session.Field<System.Collections.Generic.List<T3D.Point>>(dialog, "dimensionPickedPoints").Select(p => p.ToString()));
         dialog.Close();
         Assert.Equal(5, Session.Printed.Count(l => l == "prompt "));
         Assert.Equal(5, Session.Printed.Count(l => l == "main window activated"));

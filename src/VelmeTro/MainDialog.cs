@@ -399,10 +399,15 @@ namespace VelmeTro
             // thread. They stop a second pick from starting while one is running.
             coordSystemPickingInProgress = true;
             PointPickerController c = new PointPickerController(this);
-            c.PickCoordSystemPoints();
-            // The flag is reset only if PickCoordSystemPoints returns. Aborting this thread skips
-            // the reset.
-            coordSystemPickingInProgress = false;
+            try
+            {
+                c.PickCoordSystemPoints();
+            }
+            finally
+            {
+                // The flag is reset also when a picked view aborts this thread.
+                coordSystemPickingInProgress = false;
+            }
         }
 
         // Tries to transform a string to a double and returns a double.

@@ -382,6 +382,7 @@ namespace pelnovel {
 				location.X = (Int32)skey.GetValue( "X" );
 				location.Y = (Int32)skey.GetValue( "Y" );
 				sreen = (string)skey.GetValue( "screen" );
+				skey.Close();
 				if ( sreen == null ) return false;
 				success = true;
 			}
@@ -410,9 +411,9 @@ namespace pelnovel {
 			}
 			Point relativeLocation = new Point();
 			if ( useLastKnownPosition )
-				relativeLocation = new Point( _lastKnownPosition.X - screen.Bounds.Left, _lastKnownPosition.Y - screen.Bounds.Top );
+				relativeLocation = new Point( _lastKnownPosition.X - screen.WorkingArea.Left, _lastKnownPosition.Y - screen.WorkingArea.Top );
 			else if ( _dialog != null )
-				relativeLocation = new Point( _dialog.Location.X - screen.Bounds.Left, _dialog.Location.Y - screen.Bounds.Top );
+				relativeLocation = new Point( _dialog.Location.X - screen.WorkingArea.Left, _dialog.Location.Y - screen.WorkingArea.Top );
 
 			SavePositionToRegistry( _dialogName, relativeLocation, screen );
 		}
@@ -426,6 +427,7 @@ namespace pelnovel {
 				skey.SetValue( "X", location.X );
 				skey.SetValue( "Y", location.Y );
 				skey.SetValue( "screen", screen.DeviceName );
+				skey.Close();
 				success = true;
 			}
 			catch ( Exception ) {
@@ -483,7 +485,7 @@ namespace pelnovel {
 				}
 			}
 
-			// Turns the screen-relative position into desktop coordinates.
+			// Turns the position relative to the working area into desktop coordinates.
 			loadedWindowLocation.X += targetScreen.WorkingArea.Left;
 			loadedWindowLocation.Y += targetScreen.WorkingArea.Top;
 			if ( _dialog != null ) _dialog.Location = loadedWindowLocation;
