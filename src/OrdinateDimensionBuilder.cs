@@ -84,17 +84,17 @@ class OrdinateDimensionBuilder
         // Settings are loaded first so that CurrentUnitType reflects the current environment
         // before it is read.
         Tekla.Structures.Dialog.Dialogs.SetSettings("");
-        Tekla.Structures.Datatype.Distance.UnitType savedUnits_ =
+        Tekla.Structures.Datatype.Distance.UnitType uiUnits =
            Tekla.Structures.Datatype.Distance.CurrentUnitType;
-        Tekla.Structures.Datatype.Distance.UnitType uiUnits_ =
+        Tekla.Structures.Datatype.Distance.UnitType teklaUnits =
            Tekla.Structures.Datatype.Distance.UnitType.MILLIMETER;
 
         // The value is treated as being in the current UI unit and converted to millimetres, e.g.
         // 1 in inches becomes 25.4.
-        Tekla.Structures.Datatype.Distance Tmp =
-            new Tekla.Structures.Datatype.Distance(val, savedUnits_);
+        Tekla.Structures.Datatype.Distance distance =
+            new Tekla.Structures.Datatype.Distance(val, uiUnits);
 
-        return Tmp.ConvertTo(uiUnits_);
+        return distance.ConvertTo(teklaUnits);
     }
 
     /// <summary>
@@ -157,7 +157,7 @@ class OrdinateDimensionBuilder
     //
     // Dialog input
     //
-    public string ScaleFactor
+    public string DimensionLineOffsetToReference
     {
         set
         {
@@ -175,7 +175,7 @@ class OrdinateDimensionBuilder
         }
     }
 
-    public string DistanceA
+    public string FirstPointOffsetX
     {
         set
         {
@@ -190,7 +190,7 @@ class OrdinateDimensionBuilder
         }
     }
 
-    public string DistanceB
+    public string FirstPointOffsetY
     {
         set
         {
@@ -205,7 +205,7 @@ class OrdinateDimensionBuilder
         }
     }
 
-    public string DistanceC
+    public string SecondPointOffsetX
     {
         set
         {
@@ -220,7 +220,7 @@ class OrdinateDimensionBuilder
         }
     }
 
-    public string DistanceD
+    public string SecondPointOffsetY
     {
         set
         {
@@ -235,7 +235,7 @@ class OrdinateDimensionBuilder
         }
     }
 
-    public string Ratio
+    public string CircleRadius
     {
         set
         {
@@ -251,7 +251,7 @@ class OrdinateDimensionBuilder
         }
     }
 
-    public string DistanceE
+    public string CircleRadiusUnits
     {
         set
         {
@@ -275,7 +275,7 @@ class OrdinateDimensionBuilder
         }
     }
 
-    public string TextFormat
+    public string Text
     {
         set
         {
@@ -283,11 +283,10 @@ class OrdinateDimensionBuilder
         }
     }
 
-    public int ColorIndex
+    public int HeadType
     {
         set
         {
-            // The value set through ColorIndex is what is sent as the HeadType attribute.
             headType_ = value;
         }
     }

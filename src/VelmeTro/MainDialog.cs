@@ -572,18 +572,18 @@ namespace VelmeTro
                             dimensionPickedPoints.Clear();
 
                             // Set the parameters for ordinate dimension generation
-                            ordinateDimensionCreator.ScaleFactor = rotationAngleTextBox.Text;
-                            ordinateDimensionCreator.DistanceA = originXInputTextBox.Text;
-                            ordinateDimensionCreator.DistanceB = originYInputTextBox.Text;
-                            ordinateDimensionCreator.DistanceC = y_startingInputTextBox.Text;
-                            ordinateDimensionCreator.DistanceD = x_endingInputTextBox.Text;
-                            ordinateDimensionCreator.Ratio = x_startingInputTextBox.Text;
-                            ordinateDimensionCreator.DistanceE = y_endingInputTextBox.Text;
+                            ordinateDimensionCreator.DimensionLineOffsetToReference = rotationAngleTextBox.Text;
+                            ordinateDimensionCreator.FirstPointOffsetX = originXInputTextBox.Text;
+                            ordinateDimensionCreator.FirstPointOffsetY = originYInputTextBox.Text;
+                            ordinateDimensionCreator.SecondPointOffsetX = y_startingInputTextBox.Text;
+                            ordinateDimensionCreator.SecondPointOffsetY = x_endingInputTextBox.Text;
+                            ordinateDimensionCreator.CircleRadius = x_startingInputTextBox.Text;
+                            ordinateDimensionCreator.CircleRadiusUnits = y_endingInputTextBox.Text;
                             // The selected index of each image list is passed, not the image
                             // itself.
                             ordinateDimensionCreator.Precision = relationDropdownlist.SelectedIndex;
-                            ordinateDimensionCreator.TextFormat = settingsDropDownList.Text;
-                            ordinateDimensionCreator.ColorIndex = tiltDropdownlist.SelectedIndex;
+                            ordinateDimensionCreator.Text = settingsDropDownList.Text;
+                            ordinateDimensionCreator.HeadType = tiltDropdownlist.SelectedIndex;
 
                             // As with the coordinate picker, only one dimension picker thread runs
                             // at a time.
