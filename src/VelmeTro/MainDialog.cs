@@ -196,7 +196,7 @@ namespace VelmeTro
             coordSystemPickedPoints = new List<Point>();
             setPickedCoordSystemPointsDelegate = SetPickedCoordSystemPoints;    // Associate a method with a delegate.
             dimensionPickedPoints = new List<Point>();
-            setPickedViewDelegate = CreateMultipleDimensions;    // Associate a method with a delegate.
+            setPickedViewDelegate = StopCoordSystemPointsPicker;    // Associate a method with a delegate.
             setPickedPointOrdinateDimensionDelegate = SetPickedDimensionPointAndView;      // Associate a method with a delegate.
         }
 
@@ -205,8 +205,8 @@ namespace VelmeTro
         {
             // The list of setting files is rebuilt from all standard property directories each
             // time the form loads. The dropdown is cleared first so entries are not duplicated.
-            List<string> m_TSSettingsFileDirectories = Tekla.Structures.Dialog.UIControls.EnvironmentFiles.GetStandardPropertyFileDirectories();
-            settingFileList = Tekla.Structures.Dialog.UIControls.EnvironmentFiles.GetMultiDirectoryFileList(m_TSSettingsFileDirectories, StringTable.LookupString(21554));
+            List<string> settingsFileDirectories = Tekla.Structures.Dialog.UIControls.EnvironmentFiles.GetStandardPropertyFileDirectories();
+            settingFileList = Tekla.Structures.Dialog.UIControls.EnvironmentFiles.GetMultiDirectoryFileList(settingsFileDirectories, StringTable.LookupString(21554));
             settingsDropDownList.Items.Clear();
             foreach (string settingFile in settingFileList)
             {
@@ -253,11 +253,9 @@ namespace VelmeTro
             foreach (Point pickedPoint in pointList)
             {
                 pt = new Point(pickedPoint);
-                Point point = pt;
-                // point and pt refer to the same copy, so the stored point gets Z forced to zero
-                // while the caller's pointList keeps its original Z values.
-                const double marginOfError = 0.0;
-                point.Z = marginOfError;
+                // The stored copy gets Z forced to zero while the caller's pointList keeps its
+                // original Z values.
+                pt.Z = 0.0;
                 // Points accumulate across calls. The list is cleared only when a new coordinate
                 // system pick starts, so a third point pushes the count past two.
                 coordSystemPickedPoints.Add(pt);
@@ -370,7 +368,7 @@ namespace VelmeTro
         }
 
         //  This method stops the coordinate system picker when a view has been picked.
-        public void CreateMultipleDimensions(View view)
+        public void StopCoordSystemPointsPicker(View view)
         {
             // Picking a view ends the coordinate system pick by aborting its thread. Any points
             // not yet passed back are lost.
@@ -383,13 +381,13 @@ namespace VelmeTro
         // Returns a value converted to current units
         private double ConvertToCurrentUnits(double dValue)
         {
-            int iSetting = Dialogs.SetSettings("");					                        // Specify settings for the dialog
-            Tekla.Structures.Datatype.Distance.UnitType fromUnits = Tekla.Structures.Datatype.Distance.CurrentUnitType;         // Get current units
+            Dialogs.SetSettings("");					                        // Specify settings for the dialog
+            Tekla.Structures.Datatype.Distance.UnitType toUnits = Tekla.Structures.Datatype.Distance.CurrentUnitType;         // Get current units
             // The input is taken as millimetres and converted to the current unit type. For
             // example, 25.4 becomes 1 when the units are inches.
-            Tekla.Structures.Datatype.Distance x = new Tekla.Structures.Datatype.Distance(dValue,
+            Tekla.Structures.Datatype.Distance distance = new Tekla.Structures.Datatype.Distance(dValue,
                 Tekla.Structures.Datatype.Distance.UnitType.MILLIMETER);
-            return x.ConvertTo(fromUnits);
+            return distance.ConvertTo(toUnits);
         }
 
         // Starts the picking of the coordinate system points.
@@ -398,10 +396,10 @@ namespace VelmeTro
             // These flags are set on the worker thread and read by the button handlers on the UI
             // thread. They stop a second pick from starting while one is running.
             coordSystemPickingInProgress = true;
-            PointPickerController c = new PointPickerController(this);
+            PointPickerController pointPicker = new PointPickerController(this);
             try
             {
-                c.PickCoordSystemPoints();
+                pointPicker.PickCoordSystemPoints();
             }
             finally
             {
@@ -410,8 +408,8 @@ namespace VelmeTro
             }
         }
 
-        // Tries to transform a string to a double and returns a double.
-        private double ConvertToDouble()
+        // Reads the rotation angle field as a double.
+        private double GetRotationAngle()
         {
             // Any text that does not parse in the chosen culture yields 0, so an empty or invalid
             // angle field acts as no rotation.
@@ -432,11 +430,11 @@ namespace VelmeTro
         // Picks the dimension points and creates the ordinate dimensions.
         private void StartDimensionPointsPickerAndCreator()
         {
-            PointPickerController od = new PointPickerController(this);            // Create a reference object to the point picker.
+            PointPickerController pointPicker = new PointPickerController(this);            // Create a reference object to the point picker.
             dimensionPickingInProgress = true;
             // Picking repeats until PickOrdinatePoint returns false. The angle text is read again
             // on every pass, so edits made during picking take effect on the next pick.
-            while (od.PickOrdinatePoint(ConvertToDouble(), 50))
+            while (pointPicker.PickOrdinatePoint(GetRotationAngle(), 50))
             {
                 // Keep picking until the user stops.
             }
@@ -506,14 +504,13 @@ namespace VelmeTro
         {
             // A new pick is refused while either pick is running, so both threads never take input
             // from the view at once.
-            bool myPickStatus = coordSystemPickingInProgress;
-            if ((!myPickStatus) && (!dimensionPickingInProgress))   // Ensure no picking operation is running
+            if ((!coordSystemPickingInProgress) && (!dimensionPickingInProgress))   // Ensure no picking operation is running
             {
                 // Ensure that a drawing is open
-                DrawingHandler cdh = new DrawingHandler();
-                if (cdh.GetConnectionStatus())
+                DrawingHandler drawingHandler = new DrawingHandler();
+                if (drawingHandler.GetConnectionStatus())
                 {
-                    Drawing activeDrawing = cdh.GetActiveDrawing();
+                    Drawing activeDrawing = drawingHandler.GetActiveDrawing();
                     if (activeDrawing != null)
                     // Makes sure there is indeed a drawing open
                     {
@@ -552,19 +549,18 @@ namespace VelmeTro
         //  is clicked.
         private void CreateOrdinateDimensionsButtonClick(object sender, EventArgs e)
         {
-            bool myPickingStatus = coordSystemPickingInProgress;
-            if ((!myPickingStatus) && (!dimensionPickingInProgress))   // Ensure no picking operation is running
+            if ((!coordSystemPickingInProgress) && (!dimensionPickingInProgress))   // Ensure no picking operation is running
             {
-                DrawingHandler cdh = new DrawingHandler();
-                if (cdh.GetConnectionStatus())
+                DrawingHandler drawingHandler = new DrawingHandler();
+                if (drawingHandler.GetConnectionStatus())
                 {
-                    Drawing activeDrawingCheck = cdh.GetActiveDrawing();
+                    Drawing activeDrawingCheck = drawingHandler.GetActiveDrawing();
                     if (activeDrawingCheck != null)
                     // Makes sure there is indeed a drawing open
                     {
                         // The drawing is fetched a second time and kept in the field for use while
                         // the dimensions are created.
-                        tempActiveDrawing = cdh.GetActiveDrawing();
+                        tempActiveDrawing = drawingHandler.GetActiveDrawing();
                         if (tempActiveDrawing != null)
                         {
                             // Points from an earlier run are dropped before the new picker thread
