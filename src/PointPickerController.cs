@@ -79,13 +79,13 @@ class PointPickerController
     /// This function allows the user to select a single point using the Tekla picker object. 
     /// The picked point will be invoked to the MainDialog form delegate for processing.
     /// </summary>
-    public bool PickOrdinatePoint(double ordinateDimensionX, double ordinateDimensionY)
+    public bool PickOrdinatePoint(double markerAngle, double markerSize)
     {
         Tekla.Structures.Geometry3d.Point point = null;
         Tekla.Structures.Drawing.View view = null;
         Tekla.Structures.Drawing.ViewBase pickedViewBase = null;
         // Stays false unless a point is picked and marked, or when picking is interrupted.
-        bool pickControlOfTSFLG = false;
+        bool pointMarked = false;
 
         Tekla.Structures.Drawing.UI.Picker picker = (new Tekla.Structures.Drawing.DrawingHandler()).GetPicker();
         if (picker != null)
@@ -105,9 +105,9 @@ class PointPickerController
                 // Show the marker of the picked point
                 annotator.SetView(view);
                 annotator.ClearDrawings();
-                annotator.DrawOrdinateMarker(point, ordinateDimensionX, ordinateDimensionY);
+                annotator.DrawOrdinateMarker(point, markerAngle, markerSize);
 
-                pickControlOfTSFLG = true;
+                pointMarked = true;
             }
             catch (Exception exception)
             {
@@ -116,7 +116,7 @@ class PointPickerController
                 if (exception is Tekla.Structures.Drawing.PickerInterruptedException)
                 {
                     annotator.ClearDrawings();
-                    pickControlOfTSFLG = false;
+                    pointMarked = false;
                 }
             }
         } // if
@@ -130,7 +130,7 @@ class PointPickerController
             dialog_.Invoke(dialog_.setPickedPointOrdinateDimensionDelegate, new object[] { point, view });
         }
 
-        return pickControlOfTSFLG;
+        return pointMarked;
     }
 
     /// <summary>
@@ -159,8 +159,8 @@ class PointPickerController
                     Tekla.Structures.Drawing.View activeView = null;
                     Tekla.Structures.Drawing.View tempView = null;
 
-                    bool oneOk = true;
-                    while (oneOk)
+                    bool keepPicking = true;
+                    while (keepPicking)
                     {
                         dialog_.CSLocalization.GetText("picknextpoint");
                         try
@@ -178,9 +178,9 @@ class PointPickerController
                         {
                             if (exception is Tekla.Structures.Drawing.PickerInterruptedException)
                             {
-                                oneOk = false;
+                                keepPicking = false;
                             }
-                            // Any exception ends the loop; for a non-interrupt error oneOk stays
+                            // Any exception ends the loop; for a non-interrupt error keepPicking stays
                             // true and the finally block finds the point null.
                             break;
                         }
@@ -188,11 +188,11 @@ class PointPickerController
                         {
                             // The finally block also runs after a failed pick, when point is
                             // null and the loop ends.
-                            if (oneOk)
+                            if (keepPicking)
                             {
                                 if (point == null)
                                 {
-                                    oneOk = false;
+                                    keepPicking = false;
                                 }
                                 else
                                 {
@@ -201,7 +201,7 @@ class PointPickerController
                                 } // if..else
                             } // if
                         } // try
-                    } // while (oneOk)
+                    } // while (keepPicking)
 
                     // Pass the kept points on to the dialog
                     foreach (Tekla.Structures.Geometry3d.Point pickedPoint in pickPoints)
