@@ -33,24 +33,23 @@ class ViewAnnotator {
 	/// </summary>
 	public void DrawOrdinateMarker( Point point, double angle, double size ) {
 		if ( _view != null ) {
-			Vector cx = GetDirection( point.X, point.Y, angle + 45 );
-			Vector cy = GetDirection( point.X, point.Y, angle - 45 );
+			Vector firstDiagonal = GetDirection( point.X, point.Y, angle + 45 );
+			Vector secondDiagonal = GetDirection( point.X, point.Y, angle - 45 );
 			var lineAttributes = new Tekla.Structures.Drawing.Line.LineAttributes();
-			Tekla.Structures.Drawing.LineTypeAttributes attrLine = lineAttributes.Line;
-			attrLine.Color = Tekla.Structures.Drawing.DrawingColors.Color5;
-			Point px, px2, p1x, p2x;
-			px = new Tekla.Structures.Geometry3d.Point( point - (Tekla.Structures.Geometry3d.Point)( cx.GetNormal() * size * _view.Attributes.Scale ) );
-			px2 = new Tekla.Structures.Geometry3d.Point( point + (Tekla.Structures.Geometry3d.Point)( cy.GetNormal() * size * _view.Attributes.Scale ) );
-			p1x = new Tekla.Structures.Geometry3d.Point( point - (Tekla.Structures.Geometry3d.Point)( cy.GetNormal() * size * _view.Attributes.Scale ) );
-			p2x = new Tekla.Structures.Geometry3d.Point( point + (Tekla.Structures.Geometry3d.Point)( cx.GetNormal() * size * _view.Attributes.Scale ) );
-			Tekla.Structures.Drawing.Line line1 = new Tekla.Structures.Drawing.Line( _view, px, p2x, lineAttributes );
-			Tekla.Structures.Drawing.Line line2 = new Tekla.Structures.Drawing.Line( _view, px2, p1x, lineAttributes );
+			lineAttributes.Line.Color = Tekla.Structures.Drawing.DrawingColors.Color5;
+			Point firstStart, secondStart, secondEnd, firstEnd;
+			firstStart = new Tekla.Structures.Geometry3d.Point( point - firstDiagonal.GetNormal() * size * _view.Attributes.Scale );
+			secondStart = new Tekla.Structures.Geometry3d.Point( point + secondDiagonal.GetNormal() * size * _view.Attributes.Scale );
+			secondEnd = new Tekla.Structures.Geometry3d.Point( point - secondDiagonal.GetNormal() * size * _view.Attributes.Scale );
+			firstEnd = new Tekla.Structures.Geometry3d.Point( point + firstDiagonal.GetNormal() * size * _view.Attributes.Scale );
+			Tekla.Structures.Drawing.Line line1 = new Tekla.Structures.Drawing.Line( _view, firstStart, firstEnd, lineAttributes );
+			Tekla.Structures.Drawing.Line line2 = new Tekla.Structures.Drawing.Line( _view, secondStart, secondEnd, lineAttributes );
 			line1.Insert();
 			line2.Insert();
-			Vector nc = GetDirection( point.X, point.Y, angle );
-			Point prn = point + (Tekla.Structures.Geometry3d.Point)( nc.GetNormal() * 10 * _view.Attributes.Scale );
-			Vector nr = GetDirection( point.X, point.Y, angle + 90 );
-			Point prr = point + (Tekla.Structures.Geometry3d.Point)( nr.GetNormal() * 10 * _view.Attributes.Scale );
+			Vector xDirection = GetDirection( point.X, point.Y, angle );
+			Point xLabelPoint = point + xDirection.GetNormal() * 10 * _view.Attributes.Scale;
+			Vector yDirection = GetDirection( point.X, point.Y, angle + 90 );
+			Point yLabelPoint = point + yDirection.GetNormal() * 10 * _view.Attributes.Scale;
 			var textAttr = new Tekla.Structures.Drawing.Text.TextAttributes();
 			textAttr.Font.Bold = true;
 			textAttr.Font.Color = Tekla.Structures.Drawing.DrawingColors.Color5;
@@ -61,10 +60,10 @@ class ViewAnnotator {
 			textAttr.ArrowHead.ArrowPosition = Tekla.Structures.Drawing.ArrowheadPositions.None;
 			textAttr.PlacingAttributes.IsFixed = true;
 			textAttr.PreferredPlacing = Tekla.Structures.Drawing.PreferredTextPlacingTypes.PointPlacingType();
-			Tekla.Structures.Drawing.Text textrn = new Tekla.Structures.Drawing.Text( _view, prn, "X", textAttr );
-			textrn.Insert();
-			Tekla.Structures.Drawing.Text textrr = new Tekla.Structures.Drawing.Text( _view, prr, "Y", textAttr );
-			textrr.Insert();
+			Tekla.Structures.Drawing.Text xLabel = new Tekla.Structures.Drawing.Text( _view, xLabelPoint, "X", textAttr );
+			xLabel.Insert();
+			Tekla.Structures.Drawing.Text yLabel = new Tekla.Structures.Drawing.Text( _view, yLabelPoint, "Y", textAttr );
+			yLabel.Insert();
 
 			// Replacing the lists means ClearDrawings removes only this marker. Any earlier marker
 			// stays in the drawing.
@@ -72,8 +71,8 @@ class ViewAnnotator {
 			_lines.Add( line1 );
 			_lines.Add( line2 );
 			_texts.Clear();
-			_texts.Add( textrn );
-			_texts.Add( textrr );
+			_texts.Add( xLabel );
+			_texts.Add( yLabel );
 		}
 	}
 	/// <summary>
@@ -94,11 +93,10 @@ class ViewAnnotator {
 		}
 	}
 	/// <summary>
-	/// Returns a unit vector at dl degrees in the XY plane. The sign of each component comes from
+	/// Returns a unit vector at angle degrees in the XY plane. The sign of each component comes from
 	/// the quadrant, and the size comes from |tan|.
 	/// </summary>
-	Vector GetDirection( double x1, double y1, double dl ) {
-		double x2 = x1; double y2 = y1; double angle = dl;
+	Vector GetDirection( double x, double y, double angle ) {
 		// Keeps the angle in [0, 360) for inputs down to -360. For example, -45 becomes 315, which
 		// gives (+, −).
 		angle = ( angle + 360 ) % 360;
@@ -112,7 +110,7 @@ class ViewAnnotator {
 		// normalizing.
 		double dy = Math.Abs( Math.Tan( angle * pelnovel.Constants.DEG_TO_RAD ) * dx );
 
-		Point a = new Point( x2, y2, 0 );
+		Point a = new Point( x, y, 0 );
 
 		if ( angle >= 0 && angle < 90 ) {
 			sign_x = 1;
