@@ -72,9 +72,9 @@ namespace pelnovel {
 			DrawLine( p1, p2, red );
 		}
 
-		static public void DrawLine( T3D.Point p1, T3D.Point p2, Color textColor ) {
+		static public void DrawLine( T3D.Point p1, T3D.Point p2, Color lineColor ) {
 			GraphicsDrawer drawer = new GraphicsDrawer();
-			drawer.DrawLineSegment( p1, p2, textColor );
+			drawer.DrawLineSegment( p1, p2, lineColor );
 		}
 
 		public static void DrawLine( T3D.LineSegment lineSegment ) {
@@ -101,16 +101,16 @@ namespace pelnovel {
 		static public void DrawPlane( T3D.CoordinateSystem planeCoord, Color lineColor, Color textColor, string comment ) {
 			// Z is taken as X cross Y before the axes are resized. With X = (1,0,0) and Y =
 			// (0,1,0), Z is (0,0,1).
-			T3D.Vector v = planeCoord.AxisX.Cross( planeCoord.AxisY );
+			T3D.Vector axisZ = planeCoord.AxisX.Cross( planeCoord.AxisY );
 			planeCoord.AxisX.Normalize( 1500 );
 			planeCoord.AxisY.Normalize( 1500 );
 
-			v.Normalize( 1500 );
+			axisZ.Normalize( 1500 );
 
 			GraphicsDrawer drawer = new GraphicsDrawer();
-			T3D.Point x = new T3D.Point( planeCoord.Origin + (T3D.Point)planeCoord.AxisX );
-			T3D.Point y = new T3D.Point( planeCoord.Origin + (T3D.Point)planeCoord.AxisY );
-			T3D.Point z = new T3D.Point( planeCoord.Origin + (T3D.Point)v );
+			T3D.Point x = new T3D.Point( planeCoord.Origin + planeCoord.AxisX );
+			T3D.Point y = new T3D.Point( planeCoord.Origin + planeCoord.AxisY );
+			T3D.Point z = new T3D.Point( planeCoord.Origin + axisZ );
 
 
 			drawer.DrawLineSegment( planeCoord.Origin, x, lineColor );
@@ -165,12 +165,9 @@ namespace pelnovel {
 				if ( j == list.Count - 1 ) p2 = new T3D.Point( list[0] as T3D.Point );
 				else p2 = new T3D.Point( list[j + 1] as T3D.Point );
 
-				// temp refers to the same objects as p1 and p2, so the offsets move the copied
-				// points. The polygon's own points stay as they are.
-				T3D.Point temp = p1;
-				temp.X += offsetX; temp.Y += offsetY; temp.Z += offsetZ;
-				temp = p2;
-				temp.X += offsetX; temp.Y += offsetY; temp.Z += offsetZ;
+				// The offsets move the copied points. The polygon's own points stay as they are.
+				p1.X += offsetX; p1.Y += offsetY; p1.Z += offsetZ;
+				p2.X += offsetX; p2.Y += offsetY; p2.Z += offsetZ;
 				DrawLine( p1, p2, color );
 
 				switch ( type ) {
@@ -223,8 +220,8 @@ namespace pelnovel {
 			_form.Load += HelpForm_Load;
 		}
 
-		public UIHelp( Form form, HelpProvider helpProvider, string number )
-			: this( form, helpProvider, null, number ) { }
+		public UIHelp( Form form, HelpProvider helpProvider, string helpTopic )
+			: this( form, helpProvider, null, helpTopic ) { }
 
 
 		private void HelpForm_Load( object sender, EventArgs e ) {
@@ -304,7 +301,7 @@ namespace pelnovel {
 		private Point _location;
 		private string _dialogName;
 		private Point _lastKnownPosition;
-		private Enum _lastKnownSize;
+		private Enum _lastKnownWindowState;
 
 		/// <summary>
 		/// With the fixed-size option on, the form is locked to its current size.
@@ -349,7 +346,7 @@ namespace pelnovel {
 		/// </summary>
 		private void _dialog_LocationChanged( object sender, EventArgs e ) {
 			_lastKnownPosition = _location;
-			_lastKnownSize = _dialogWindowState;
+			_lastKnownWindowState = _dialogWindowState;
 			if ( _dialog != null ) {
 				_location = _dialog.Location;
 				_dialogWindowState = _dialog.FindForm().WindowState;
@@ -360,7 +357,7 @@ namespace pelnovel {
 			LoadWindowPositionFromRegistry();
 			if ( _dialog != null ) // before open form
 			{
-				_lastKnownSize = _dialog.FindForm().WindowState;
+				_lastKnownWindowState = _dialog.FindForm().WindowState;
 				_dialogWindowState = _dialog.FindForm().WindowState;
 
 			}
@@ -394,14 +391,13 @@ namespace pelnovel {
 
 		void SavePositionToRegistry() {
 			bool useLastKnownPosition = false;
-			Form inspected = _dialog;
 
 			// A minimized form has no useful location. The last known position is saved instead,
 			// and nothing is saved when no position has been recorded yet or the form was already
 			// minimized then.
-			if ( inspected != null && _dialog.WindowState == FormWindowState.Minimized ) {
+			if ( _dialog != null && _dialog.WindowState == FormWindowState.Minimized ) {
 				// invalid
-				if ( _lastKnownPosition.IsEmpty || FormWindowState.Minimized.Equals( _lastKnownSize ) ) return;
+				if ( _lastKnownPosition.IsEmpty || FormWindowState.Minimized.Equals( _lastKnownWindowState ) ) return;
 				useLastKnownPosition = true;
 			}
 
@@ -448,8 +444,6 @@ namespace pelnovel {
 
 			Rectangle areaSize = Screen.PrimaryScreen.WorkingArea;
 			int visibleHeight = areaSize.Height;
-
-			areaSize = Screen.PrimaryScreen.WorkingArea;
 			int visibleWidth = areaSize.Width;
 			Screen targetScreen = Screen.PrimaryScreen;
 			int KDivideLocationByScreenResolution = 5;
@@ -492,8 +486,7 @@ namespace pelnovel {
 		}
 
 		private void FixSizeOfForm() {
-			Form inspected = _dialog;
-			if ( inspected != null ) {
+			if ( _dialog != null ) {
 				_dialog.MinimumSize = _dialog.Size;
 				_dialog.MaximumSize = _dialog.Size;
 			}
