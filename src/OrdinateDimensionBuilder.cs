@@ -351,9 +351,9 @@ class OrdinateDimensionBuilder
         try
         {
             //Get the attribute
-            int j = 0;
-            p1.TryGetAttribute("Precision", ref j);
-            MessageBox.Show("THE value of Precision is :" + j.ToString());
+            int precision = 0;
+            p1.TryGetAttribute("Precision", ref precision);
+            MessageBox.Show("THE value of Precision is :" + precision.ToString());
 
             //set the value of the attribute
             p1.SetAttribute("Precision", 21);
